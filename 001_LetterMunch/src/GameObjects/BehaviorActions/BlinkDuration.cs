@@ -1,0 +1,10 @@
+namespace LetterMunch.GameObjects.BehaviorActions
+{
+    public enum BlinkDuration
+    {
+        /// <summary>
+        /// Only two blink lengths exist, with no custom duration.
+        /// </summary>
+        Quick, Long
+    }
+}
