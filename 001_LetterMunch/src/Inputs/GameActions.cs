@@ -1,7 +1,5 @@
-namespace LetterMunch.Inputs
+namespace LetterMunch.Inputs.GameActions
 {
-    public class GameActions
-    {
         /// <summary>
         /// Raw device inputs, later turned into per-screen actions by the input mappers. The
         /// _NoDelay thumbstick entries are distinct values kept alongside the delayed ones.
@@ -116,5 +114,4 @@ namespace LetterMunch.Inputs
 
             TrialModeDisplay_Purchase
         }
-    }
 }

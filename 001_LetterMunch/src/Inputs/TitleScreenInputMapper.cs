@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using LetterMunch.GameActions;
+using LetterMunch.Inputs.GameActions;
 
 namespace LetterMunch.Inputs
 {

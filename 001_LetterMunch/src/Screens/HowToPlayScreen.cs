@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using LetterMunch.GameObjects;
 using LetterMunch.Inputs;
+using GameActions = LetterMunch.Inputs.GameActions;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using LetterMunch.GameObjects;
 using LetterMunch.Helpers;
 using LetterMunch.Inputs;
+using GameActions = LetterMunch.Inputs.GameActions;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

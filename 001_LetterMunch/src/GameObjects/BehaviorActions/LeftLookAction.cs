@@ -1,4 +1,3 @@
-using LetterMunch.StateManagers;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using LetterMunch.GameObjects;
