@@ -759,6 +759,7 @@ namespace LetterMunch.Screens
         {
             this._gameOver = false;
             this._paused = false; 
+            this.rainTimer = 0;
             // Clearing the objects before InitScreen stops the sphincter, muncher and masks from
             // being added twice.
             this.GameObjects.Clear();

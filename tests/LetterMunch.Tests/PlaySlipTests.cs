@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using LetterMunch.GameObjects;
+using LetterMunch.GameObjects.TileFactories;
+using LetterMunch.Inputs.GameActions;
+using LetterMunch.Rainmaker;
+using LetterMunch.Screens;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Graphics;
+using Xunit;
+
+namespace LetterMunch.Tests
+{
+    /// <summary>
+    /// Slips that gave wrong results in play, each driven through the play screen of a real Game1.
+    /// </summary>
+    public class PlaySlipTests : IDisposable
+    {
+        private readonly Game1 game;
+
+        /// <summary>
+        /// Disposing a Game shuts MonoGame's sound down for good and queues its GL context to be
+        /// deleted by the next Game.Run, after its window is gone, which can crash. Emptying the
+        /// queue while SDL is shut and marking sound not yet started lets each Game here, and any
+        /// in another test class, start afresh.
+        /// </summary>
+        private static void Afresh()
+        {
+            typeof(GraphicsDevice).GetMethod("DisposeContexts", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
+        }
+
+        public PlaySlipTests()
+        {
+            Afresh();
+            game = new Game1();
+        }
+
+        public void Dispose()
+        {
+            game.Dispose();
+            Afresh();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs one frame of the game to build its screens, then starts a game on the play screen.
+        /// </summary>
+        private PlayScreen StartPlay()
+        {
+            game.RunOneFrame();
+            var play = Field<ScreenManager>(game, "screenManager").PlayScreen;
+            play.StartGame();
+            return play;
+        }
+
+        /// <summary>
+        /// Updates the play screen for a number of 60 Hz frames with the given pad inputs held.
+        /// </summary>
+        private static void Frames(PlayScreen play, int count, params BaseInputAction[] inputs)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                play.InputActionMapper.Map(inputs.ToList());
+                play.Update(new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(1 / 60.0)));
+            }
+        }
+
+        [Fact]
+        public void RainFallsInANormalGameAfterAnEasyOne()
+        {
+            var play = StartPlay();
+            Settings.SetDifficulty(false);
+            // The easy game ends 68 frames in: past normal's 66, short of easy's 72.
+            Frames(play, 68);
+            Settings.SetDifficulty(true);
+            play.StartGame();
+            Frames(play, 66);
+
+            Assert.NotEmpty(TileListManager.FallingList.Tiles);
+        }
+    }
+}
