@@ -86,5 +86,22 @@ namespace LetterMunch.Tests
 
             Assert.NotEmpty(TileListManager.FallingList.Tiles);
         }
+
+        [Fact]
+        public void MusicPlaysInAGameStartedAfterQuittingFromPause()
+        {
+            var play = StartPlay();
+            Frames(play, 2);
+            Frames(play, 1, BaseInputAction.StartButton_Pressed);
+            var pausedMusic = play.musicInstance;
+            Assert.Equal(SoundState.Paused, pausedMusic.State);
+            // Quit on the pause screen leads to the title screen, whose start calls StartGame.
+            play.StartGame();
+            Frames(play, 2);
+
+            Assert.Equal(SoundState.Stopped, pausedMusic.State);
+            Assert.Equal(SoundState.Playing, play.musicInstance.State);
+            Assert.True(play.musicInstance.IsLooped);
+        }
     }
 }

@@ -496,7 +496,7 @@ namespace LetterMunch.Screens
                 muncher.MoveRight();
             }
             // Starts the music on the first Update instead of in the constructor, and starts it
-            // again after a game over has stopped it.
+            // again after a game over or a new game has stopped it.
             if (!musicPlaying)
             {
                 this.musicInstance.IsLooped = true;
@@ -760,6 +760,8 @@ namespace LetterMunch.Screens
             this._gameOver = false;
             this._paused = false; 
             this.rainTimer = 0;
+            this.musicPlaying = false;
+            this.musicInstance.Stop();
             // Clearing the objects before InitScreen stops the sphincter, muncher and masks from
             // being added twice.
             this.GameObjects.Clear();
