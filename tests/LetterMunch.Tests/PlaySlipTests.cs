@@ -103,5 +103,27 @@ namespace LetterMunch.Tests
             Assert.Equal(SoundState.Playing, play.musicInstance.State);
             Assert.True(play.musicInstance.IsLooped);
         }
+
+        [Fact]
+        public void WildcardAndFaceDownTilesScoreAsNormal()
+        {
+            var play = StartPlay();
+            var rainCloud = Field<RainCloud>(play, "_rainCloud");
+            var scoreTypes = new List<LetterTile.ScoringType>();
+            for (int i = 0; i < 200; i++)
+            {
+                rainCloud.Rain();
+                var tile = TileListManager.FallingList.Tiles[0];
+                var letter = tile as LetterTile;
+                if (letter != null && (letter.Text == "*" || letter.CurrentState == letter.UnknownState))
+                    scoreTypes.Add(letter.ScoreType);
+                // Back to its pool, as a used tile goes, so later falls reuse it.
+                TileListManager.Transfer(tile, TileListManager.FallingList,
+                    letter != null ? (TileList) TileListManager.LetterPoolList : TileListManager.ActionPoolList);
+            }
+
+            Assert.NotEmpty(scoreTypes);
+            Assert.All(scoreTypes, t => Assert.Equal(LetterTile.ScoringType.Normal, t));
+        }
     }
 }

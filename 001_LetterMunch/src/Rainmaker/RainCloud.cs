@@ -127,9 +127,11 @@ namespace LetterMunch.Rainmaker
 				if (showUnknown)
 					_newLetter.CurrentState = _newLetter.UnknownState;
 
-                // Star tiles and unknown tiles keep their default scoring.
+                // Star tiles and unknown tiles score as Normal, whatever a reused tile held before.
                 if (_newLetter.Text != "*" && !showUnknown)
                     SetLetterTileScoreType(_newLetter, scoreType);
+                else
+                    _newLetter.ScoreType = LetterTile.ScoringType.Normal;
             } 
                 
             else
