@@ -125,5 +125,27 @@ namespace LetterMunch.Tests
             Assert.NotEmpty(scoreTypes);
             Assert.All(scoreTypes, t => Assert.Equal(LetterTile.ScoringType.Normal, t));
         }
+
+        [Fact]
+        public void WildcardWordTakesTheLeastUsedMatchWithItsOwnValue()
+        {
+            var play = StartPlay();
+            var factory = new LetterTileFactory(play.TextureManager);
+            var tiles = new[] { "C", "Wildcard", "N" }.Select(l =>
+            {
+                var tile = factory.Create(l);
+                TileListManager.Transfer(tile, TileListManager.LetterPoolList, TileListManager.WordTrayList);
+                return tile;
+            }).ToList();
+            var scorer = Field<WordTray>(play, "_wordTray").Scorer;
+            for (int i = 0; i < 4; i++)
+                scorer.Score(tiles);
+
+            // "c*n" matches only "can" and "con" in the word list.
+            var used = Enumerable.Reverse(Scoreboard.UsedWords).ToList();
+            Assert.Equal(new[] { "can", "con", "can", "con" }, used.Select(w => w.Text));
+            Assert.Equal(used[0].Value, used[2].Value);
+            Assert.Equal(used[1].Value, used[3].Value);
+        }
     }
 }

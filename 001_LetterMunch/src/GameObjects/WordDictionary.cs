@@ -257,8 +257,8 @@ namespace LetterMunch.GameObjects
 
 		    if (_usedWords.Count() == 0)
 		        return string.Empty;
-		    // The second OrderBy replaces the first, so the result is sorted by Text alone.
-		    var word2 = _usedWords.OrderBy((uw) => uw.TimesUsed).OrderBy((uw) => uw.Text).FirstOrDefault();
+		    var word2 = _usedWords.OrderBy((uw) => uw.TimesUsed).ThenBy((uw) => uw.Text).FirstOrDefault();
+		    _wordValue = word2.Value;
 
 		    return word2.Text;
 		}
