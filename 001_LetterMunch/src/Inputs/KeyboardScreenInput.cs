@@ -40,8 +40,8 @@ namespace LetterMunch.Inputs
         {
             CurrentActions.Clear();
         
-            // Enter, X, B, P and Escape stand in for the A, X, B, Start and Back buttons. Each
-            // fires once per press.
+            // Enter, X, B, Y, P and Escape stand in for the A, X, B, Y, Start and Back buttons.
+            // Each fires once per press.
             if (keyboardState.IsKeyDown(Keys.Enter) && prevInputState.IsKeyUp(Keys.Enter))
                 CurrentActions.Add(BaseInputAction.ButtonAPressed);
 
@@ -57,37 +57,91 @@ namespace LetterMunch.Inputs
             if (keyboardState.IsKeyDown(Keys.Escape) && prevInputState.IsKeyUp(Keys.Escape))
                 CurrentActions.Add(BaseInputAction.BackButton_Pressed);
 
-            // Space, A, D, ; and ' fire on every frame they are held, with no edge test or delay.
-            // This differs from the gamepad, where the shoulder button fires once per press.
-            if (keyboardState.IsKeyDown(Keys.Space))
+            if (keyboardState.IsKeyDown(Keys.Y) && prevInputState.IsKeyUp(Keys.Y))
+                CurrentActions.Add(BaseInputAction.ButtonYPressed);
+
+            // Space stands in for the right shoulder and fires once per press.
+            if (keyboardState.IsKeyDown(Keys.Space) && prevInputState.IsKeyUp(Keys.Space))
             {
                 CurrentActions.Add(BaseInputAction.RightShoulderPressed);
             }
 
+            // A and D stand in for the left stick: the NoDelay actions fire on every frame held.
             if (keyboardState.IsKeyDown(Keys.A))
             {
-                // A and D raise the delayed stick action names, but here they fire every frame
-                // with no 200 ms delay.
-                CurrentActions.Add(BaseInputAction.ThumbstickLeft_Left);
+                CurrentActions.Add(BaseInputAction.ThumbstickLeft_Left_NoDelay);
             }
 
             if (keyboardState.IsKeyDown(Keys.D))
             {
+                CurrentActions.Add(BaseInputAction.ThumbstickLeft_Right_NoDelay);
+            }
+
+            // A, D, ; and ' fire their stick actions on the press, then again each time more than
+            // 200 ms of game time has passed while held. As on the gamepad, the left and right
+            // sticks share the left and right delay counters.
+            if (keyboardState.IsKeyDown(Keys.A) && prevInputState.IsKeyUp(Keys.A))
+            {
+                _leftPressedDelay = 0;
+                CurrentActions.Add(BaseInputAction.ThumbstickLeft_Left);
+            }
+            if (keyboardState.IsKeyDown(Keys.A) && prevInputState.IsKeyDown(Keys.A))
+            {
+                _leftPressedDelay += (int)_gameTime.ElapsedGameTime.TotalMilliseconds;
+                if (_leftPressedDelay > _pressDelay)
+                {
+                    CurrentActions.Add(BaseInputAction.ThumbstickLeft_Left);
+                    _leftPressedDelay = 0;
+                }
+            }
+
+            if (keyboardState.IsKeyDown(Keys.D) && prevInputState.IsKeyUp(Keys.D))
+            {
+                _rightPressedDelay = 0;
                 CurrentActions.Add(BaseInputAction.ThumbstickLeft_Right);
             }
-
-            if (keyboardState.IsKeyDown(Keys.OemSemicolon))
+            if (keyboardState.IsKeyDown(Keys.D) && prevInputState.IsKeyDown(Keys.D))
             {
+                _rightPressedDelay += (int)_gameTime.ElapsedGameTime.TotalMilliseconds;
+                if (_rightPressedDelay > _pressDelay)
+                {
+                    CurrentActions.Add(BaseInputAction.ThumbstickLeft_Right);
+                    _rightPressedDelay = 0;
+                }
+            }
+
+            if (keyboardState.IsKeyDown(Keys.OemSemicolon) && prevInputState.IsKeyUp(Keys.OemSemicolon))
+            {
+                _leftPressedDelay = 0;
                 CurrentActions.Add(BaseInputAction.ThumbstickRight_Left);
             }
-
-            if (keyboardState.IsKeyDown(Keys.OemQuotes))
+            if (keyboardState.IsKeyDown(Keys.OemSemicolon) && prevInputState.IsKeyDown(Keys.OemSemicolon))
             {
-                CurrentActions.Add(BaseInputAction.ThumbstickRight_Right);
+                _leftPressedDelay += (int)_gameTime.ElapsedGameTime.TotalMilliseconds;
+                if (_leftPressedDelay > _pressDelay)
+                {
+                    CurrentActions.Add(BaseInputAction.ThumbstickRight_Left);
+                    _leftPressedDelay = 0;
+                }
             }
 
-            // Only the Up and Down arrows auto-repeat. They fire on the press, then again each
-            // time more than 200 ms of game time has passed while held.
+            if (keyboardState.IsKeyDown(Keys.OemQuotes) && prevInputState.IsKeyUp(Keys.OemQuotes))
+            {
+                _rightPressedDelay = 0;
+                CurrentActions.Add(BaseInputAction.ThumbstickRight_Right);
+            }
+            if (keyboardState.IsKeyDown(Keys.OemQuotes) && prevInputState.IsKeyDown(Keys.OemQuotes))
+            {
+                _rightPressedDelay += (int)_gameTime.ElapsedGameTime.TotalMilliseconds;
+                if (_rightPressedDelay > _pressDelay)
+                {
+                    CurrentActions.Add(BaseInputAction.ThumbstickRight_Right);
+                    _rightPressedDelay = 0;
+                }
+            }
+
+            // The Up and Down arrows fire on the press, then again each time more than 200 ms of
+            // game time has passed while held.
             if (keyboardState.IsKeyDown(Keys.Up) && prevInputState.IsKeyUp(Keys.Up))
             {
                 _upPressedDelay = 0;
