@@ -56,7 +56,11 @@ namespace LetterMunch.Screens
             OptionsScreen = new OptionsScreen(game, this);
 			RenvirexScreen = new RenvirexScreen(game, this);
 
+#if WINDOWS
+            ScreenInput = new KeyboardScreenInput();
+#else
             ScreenInput = new ScreenInput();
+#endif
 
             Initialize();
         }
