@@ -5,7 +5,6 @@ using System.Reflection;
 using LetterMunch.GameObjects;
 using LetterMunch.Screens;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -15,31 +14,15 @@ namespace LetterMunch.Tests
     /// Holds keys down in a real game and runs its ScreenManager frame by frame (16 ms each), so
     /// the keys go through KeyboardScreenInput and the active screen's mapper as in play.
     /// </summary>
+    [Collection("Game")]
     public class KeyboardTests
     {
-        /// <summary>
-        /// One game for these tests, never disposed: after a game is disposed, MonoGame crashes
-        /// running another in the same process. A game disposed earlier has shut MonoGame's sound
-        /// down, so the sound is started again first.
-        /// </summary>
-        private static readonly Game1 SharedGame = StartGame();
-
         private readonly ScreenManager _screens;
         private readonly List<Keys> _keys;
 
-        private static Game1 StartGame()
+        public KeyboardTests(GameFixture game)
         {
-            typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.OpenALSoundController")
-                .GetMethod("EnsureInitialized").Invoke(null, null);
-            var game = new Game1();
-            game.RunOneFrame();
-            return game;
-        }
-
-        public KeyboardTests()
-        {
-            _screens = (ScreenManager) typeof(Game1)
-                .GetField("screenManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(SharedGame);
+            _screens = game.Screens;
             // The list DesktopGL's Keyboard.GetState reads the held keys from.
             _keys = (List<Keys>) typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             _screens.EnableScreen(_screens.TitleScreen, true);

@@ -9,7 +9,6 @@ using LetterMunch.Rainmaker;
 using LetterMunch.Screens;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.Graphics;
 using Xunit;
 
 namespace LetterMunch.Tests
@@ -17,32 +16,14 @@ namespace LetterMunch.Tests
     /// <summary>
     /// Slips that gave wrong results in play, each driven through the play screen of a real Game1.
     /// </summary>
-    public class PlaySlipTests : IDisposable
+    [Collection("Game")]
+    public class PlaySlipTests
     {
-        private readonly Game1 game;
+        private readonly ScreenManager _screens;
 
-        /// <summary>
-        /// Disposing a Game shuts MonoGame's sound down for good and queues its GL context to be
-        /// deleted by the next Game.Run, after its window is gone, which can crash. Emptying the
-        /// queue while SDL is shut and marking sound not yet started lets each Game here, and any
-        /// in another test class, start afresh.
-        /// </summary>
-        private static void Afresh()
+        public PlaySlipTests(GameFixture game)
         {
-            typeof(GraphicsDevice).GetMethod("DisposeContexts", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
-        }
-
-        public PlaySlipTests()
-        {
-            Afresh();
-            game = new Game1();
-        }
-
-        public void Dispose()
-        {
-            game.Dispose();
-            Afresh();
+            _screens = game.Screens;
         }
 
         private static T Field<T>(object owner, string name)
@@ -51,12 +32,11 @@ namespace LetterMunch.Tests
         }
 
         /// <summary>
-        /// Runs one frame of the game to build its screens, then starts a game on the play screen.
+        /// Starts a game on the play screen.
         /// </summary>
         private PlayScreen StartPlay()
         {
-            game.RunOneFrame();
-            var play = Field<ScreenManager>(game, "screenManager").PlayScreen;
+            var play = _screens.PlayScreen;
             play.StartGame();
             return play;
         }
