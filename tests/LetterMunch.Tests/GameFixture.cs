@@ -1,5 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Reflection;
 using LetterMunch.Screens;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -28,6 +32,29 @@ namespace LetterMunch.Tests
             for (int frame = 0; frame < 1000 && !Screens.SelectScreen.Visible; frame++)
                 Game.RunOneFrame();
             PressStartShownAfterLogo = Screens.SelectScreen.Visible && !Screens.RenvirexScreen.Visible;
+        }
+
+        /// <summary>
+        /// Holds the key for the given frames, then runs one frame with it released, so the key goes
+        /// through KeyboardScreenInput and the active screen's mapper as in play.
+        /// </summary>
+        public void Hold(Keys key, int frames)
+        {
+            // The list DesktopGL's Keyboard.GetState reads the held keys from.
+            var keys = (List<Keys>) typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            keys.Add(key);
+            Run(frames);
+            keys.Remove(key);
+            Run(1);
+        }
+
+        /// <summary>
+        /// Runs the ScreenManager for the given frames, 16 ms each.
+        /// </summary>
+        public void Run(int frames)
+        {
+            for (int i = 0; i < frames; i++)
+                Screens.Update(new GameTime(TimeSpan.Zero, TimeSpan.FromMilliseconds(16)));
         }
     }
 
