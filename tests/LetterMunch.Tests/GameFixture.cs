@@ -49,6 +49,14 @@ namespace LetterMunch.Tests
         }
 
         /// <summary>
+        /// Reads a private field of a game object.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
         /// Runs the ScreenManager for the given frames, 16 ms each.
         /// </summary>
         public void Run(int frames)

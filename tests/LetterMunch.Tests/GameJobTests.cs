@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using LetterMunch.GameObjects;
 using LetterMunch.GameObjects.TileFactories;
 using LetterMunch.Helpers;
@@ -25,11 +24,6 @@ namespace LetterMunch.Tests
             _game = game;
             _screens = game.Screens;
             _screens.EnableScreen(_screens.TitleScreen, true);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>
@@ -79,9 +73,9 @@ namespace LetterMunch.Tests
 
             TitleMenuTo(4);
             _game.Hold(Keys.Enter, 1);
-            Assert.True(Field<bool>(_screens.TitleScreen, "_showQuit"));
+            Assert.True(GameFixture.Field<bool>(_screens.TitleScreen, "_showQuit"));
             _game.Hold(Keys.B, 1);
-            Assert.False(Field<bool>(_screens.TitleScreen, "_showQuit"));
+            Assert.False(GameFixture.Field<bool>(_screens.TitleScreen, "_showQuit"));
             Assert.True(_screens.TitleScreen.Visible);
         }
 
@@ -168,8 +162,8 @@ namespace LetterMunch.Tests
             TitleMenuTo(2);
             _game.Hold(Keys.Enter, 1);
             Assert.True(_screens.RecordsScreen.Visible);
-            Assert.Equal("3", Field<string>(_screens.RecordsScreen, "_gamesPlayed"));
-            Assert.Equal(StringHelper.FormatScore(4321), Field<string>(_screens.RecordsScreen, "_highestScore"));
+            Assert.Equal("3", GameFixture.Field<string>(_screens.RecordsScreen, "_gamesPlayed"));
+            Assert.Equal(StringHelper.FormatScore(4321), GameFixture.Field<string>(_screens.RecordsScreen, "_highestScore"));
 
             _game.Hold(Keys.Space, 1);
             Assert.True(_screens.HighScoresScreen.Visible);

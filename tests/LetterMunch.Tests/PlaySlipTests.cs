@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using LetterMunch.GameObjects;
 using LetterMunch.GameObjects.TileFactories;
 using LetterMunch.Inputs.GameActions;
@@ -24,11 +23,6 @@ namespace LetterMunch.Tests
         public PlaySlipTests(GameFixture game)
         {
             _screens = game.Screens;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>
@@ -88,7 +82,7 @@ namespace LetterMunch.Tests
         public void WildcardAndFaceDownTilesScoreAsNormal()
         {
             var play = StartPlay();
-            var rainCloud = Field<RainCloud>(play, "_rainCloud");
+            var rainCloud = GameFixture.Field<RainCloud>(play, "_rainCloud");
             var scoreTypes = new List<LetterTile.ScoringType>();
             for (int i = 0; i < 200; i++)
             {
@@ -117,7 +111,7 @@ namespace LetterMunch.Tests
                 TileListManager.Transfer(tile, TileListManager.LetterPoolList, TileListManager.WordTrayList);
                 return tile;
             }).ToList();
-            var scorer = Field<WordTray>(play, "_wordTray").Scorer;
+            var scorer = GameFixture.Field<WordTray>(play, "_wordTray").Scorer;
             for (int i = 0; i < 4; i++)
                 scorer.Score(tiles);
 
