@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Linq;
 using LetterMunch.GameObjects;
 using LetterMunch.GameObjects.TileFactories;
@@ -103,6 +104,13 @@ namespace LetterMunch.Tests
             Assert.Equal("cat", Scoreboard.UsedWords.Single().Text);
             Assert.True(Scoreboard.Score > 0);
             Assert.Equal(Scoreboard.UsedWords.Single().Score, Scoreboard.Score);
+
+            // The points, bonuses and seconds float up, fade and are done.
+            _game.Run(300);
+            var pointsManager = GameFixture.Field<ScoredWordPointsManager>(_screens.PlayScreen, "_pointsManager");
+            var displays = GameFixture.Field<IEnumerable>(pointsManager, "_pointsToDisplay").Cast<object>().ToList();
+            Assert.NotEmpty(displays);
+            Assert.All(displays, d => Assert.False((bool) d.GetType().GetField("Alive").GetValue(d)));
         }
 
         [Fact]

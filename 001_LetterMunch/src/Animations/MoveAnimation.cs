@@ -35,11 +35,11 @@ namespace LetterMunch.Animations
 
             if (_counter >= AnimationStart)
             {
+                // Each axis stops once its own movement is used up; a last step under one unit
+                // takes what is left, so both reach zero.
+                Offset = Vector2.Clamp(_movement, new Vector2(-_speed), new Vector2(_speed));
                 animationObject.AnimationPosition += Offset;
-                // Completion needs both components to reach exactly zero together; with a (3, 5)
-                // movement X passes zero while Y is still counting, so it never ends, and
-                // fractional values never hit zero.
-                _movement -= new Vector2((_speed * _movementXFactor), (_speed * _movementYFactor));
+                _movement -= Offset;
             }
 
             if (_movement == Vector2.Zero)
