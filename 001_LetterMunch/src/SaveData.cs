@@ -7,7 +7,7 @@ using Microsoft.Xna.Framework.Storage;
 namespace LetterMunch
 {
     /// <summary>
-    /// Holds the in-memory high score list and writes it to the storage device; only the first ten
+    /// Holds the in-memory high score list and writes it to the storage device; only the ten best
     /// entries are written.
     /// </summary>
     public class SaveData
@@ -39,8 +39,7 @@ namespace LetterMunch
 		}
 
 		/// <summary>
-		/// The list is not sorted here, so the ten entries written are the first ten added,
-		/// whatever their order.
+		/// The ten entries written are the ten best scores, best first.
 		/// </summary>
 		public static void SaveHighScores(HighScoresData highScore)
 		{
@@ -60,7 +59,7 @@ namespace LetterMunch
                         {
                             // Each record is written as name, score, word count, then seconds; a
                             // reader must use this same order and types.
-                            foreach (var data in HighScores.Take(_maxHighScores))
+                            foreach (var data in HighScores.OrderByDescending(s => s.Score).Take(_maxHighScores))
                             {
                                 writer.Write(data.PlayerName);
                                 writer.Write(data.Score);
