@@ -80,7 +80,7 @@ namespace LetterMunch.GameObjects
             if (r >= 230 && r < 240) return new LetterTile(_textureManager.LetterW.Texture) { Text = "w", Points = 250, Position = new Vector2(TestRandomPosition(), 0) };
             if (r >= 240 && r < 250) return new LetterTile(_textureManager.LetterX.Texture) { Text = "x", Points = 450, Position = new Vector2(TestRandomPosition(), 0) };
             if ((r >= 250 && r < 260) || (r >= 320 && r < 330)) return new LetterTile(_textureManager.LetterY.Texture) { Text = "y", Points = 250, Position = new Vector2(TestRandomPosition(), 0) };
-            if (r >= 250 && r <= 260) return new LetterTile(_textureManager.LetterZ.Texture) { Text = "z", Points = 500, Position = new Vector2(TestRandomPosition(), 0) };
+            if (r >= 160 && r < 170) return new LetterTile(_textureManager.LetterZ.Texture) { Text = "z", Points = 500, Position = new Vector2(TestRandomPosition(), 0) };
 
             // Any roll not matched above falls through to an "a".
             return new LetterTile(_textureManager.LetterA.Texture) { Text = "a", Points = 100, Position = new Vector2(TestRandomPosition(), 0) };
