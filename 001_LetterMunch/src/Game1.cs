@@ -155,8 +155,8 @@ namespace LetterMunch
 
             if (controllingPlayerSet)
             {
-                // While the controlling pad is disconnected, the warning is shown whenever the
-                // Guide is closed, and every frame returns early.
+                // While the controlling pad is disconnected, the warning is shown and every frame
+                // returns early until it is answered.
                 if (!GamePad.GetState(controllingPlayer).IsConnected)
                 {
                     if (!Guide.IsVisible)
@@ -166,17 +166,9 @@ namespace LetterMunch
                                                   0, MessageBoxIcon.Warning, delegate(IAsyncResult result)
                                                                                  {
                                                                                      int? buttonPressed = Guide.EndShowMessageBox(result);
-                                                                                     // Either way control ends on PlayerIndex.One,
-                                                                                     // because the only button has index 0 and a
-                                                                                     // cancelled box returns null.
-                                                                                     if (buttonPressed.HasValue)
-                                                                                     {
-                                                                                         controllingPlayer =
-                                                                                             (PlayerIndex) buttonPressed;
-                                                                                     }
-                                                                                     else
-                                                                                         controllingPlayer =
-                                                                                             PlayerIndex.One;
+                                                                                     // Once the box is answered, the next pad to
+                                                                                     // press Start or A takes control.
+                                                                                     controllingPlayerSet = false;
 
                                                                                  }, null);
                     }
