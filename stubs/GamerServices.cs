@@ -85,6 +85,7 @@ namespace Microsoft.Xna.Framework.GamerServices
 
     public class SignedOutEventArgs : EventArgs
     {
+        public SignedInGamer Gamer { get; private set; }
     }
 
     public class GamerServicesComponent : GameComponent

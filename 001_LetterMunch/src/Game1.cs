@@ -251,8 +251,9 @@ namespace LetterMunch
 
         private void SignedInGamer_SignedOut(object sender, SignedOutEventArgs e)
         {
-            // Any sign-out clears the gamer, even one on a pad other than the controlling one.
-            Player.Gamer = null;
+            // Only the loaded gamer's sign-out clears it.
+            if (e.Gamer == Player.Gamer)
+                Player.Gamer = null;
         }
     }
 }
