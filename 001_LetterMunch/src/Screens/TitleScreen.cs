@@ -122,12 +122,12 @@ namespace LetterMunch.Screens
 
 
             // Up and down take priority; on a frame with either, start, select and cancel are
-            // ignored.
-            if (InputActionMapper.Actions.Contains(ScreenInputAction.TitleScreen_MenuUp))
+            // ignored. While the quit prompt is shown the menu stays where it is.
+            if (!_showQuit && InputActionMapper.Actions.Contains(ScreenInputAction.TitleScreen_MenuUp))
             {
                 MenuUp();
             }
-            else if (InputActionMapper.Actions.Contains(ScreenInputAction.TitleScreen_MenuDown))
+            else if (!_showQuit && InputActionMapper.Actions.Contains(ScreenInputAction.TitleScreen_MenuDown))
             {
                 MenuDown();
             }
