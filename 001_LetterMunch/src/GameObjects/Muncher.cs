@@ -96,9 +96,7 @@ namespace LetterMunch.GameObjects
                     _tilesToCapture.Add(tile);
                 }
 
-                // The flag is not reset per tile, so once any tile is captured this frame, later
-                // tiles in the list skip the destroy check.
-                if (!_captureZoneCollision)
+                if (!_tilesToCapture.Contains(tile))
                 {
                     ProcessDestroyTiles(tile);
                 }
