@@ -14,7 +14,7 @@ namespace LetterMunch.GameObjects.TileMovements
 
         public override void Perform(Tile tile)
         {
-            // The step speeds up as the counter falls: 1 pixel per step for the first 8 steps, 2
+            // The step speeds up as the counter falls: 1 pixel per step for the first 9 steps, 2
             // for the next 8, then the normal letter speed.
             int accel = Settings.LetterSpeed;
 
