@@ -27,5 +27,5 @@ case "${1:-}" in
         ALSOFT_DRIVERS=null SDL_AUDIODRIVER=dummy xvfb-run -a -s "-screen 0 1280x720x24" \
             dotnet test LetterMunch.sln --no-build ;;
     run)
-        exec 001_LetterMunch/bin/Debug/net10.0/LetterMunch ;;
+        exec LetterMunch/bin/Debug/net10.0/LetterMunch ;;
 esac
