@@ -31,7 +31,7 @@ namespace LetterMunch.GameObjects
         private static decimal _wordValue = 0;
         private static StringBuilder _wordToAdd;
         private static bool _isWildCard;
-        private static string _wordText;
+        private static string _wildcardPattern;
         private static List<Word> _usedWords = new List<Word>();
         private static StringBuilder _translatedWord = new StringBuilder();
 
@@ -77,7 +77,7 @@ namespace LetterMunch.GameObjects
 			bool isWord = false;
 			if (_isWildCard)
 			{
-				_word = CreateWildcardWord2(tileWord);
+				_word = CreateWildcardWord(tileWord);
 				if (!string.IsNullOrEmpty(_word))
 					isWord = true;
 			}
@@ -145,11 +145,11 @@ namespace LetterMunch.GameObjects
 		/// </summary>
 		private static decimal WordNumericValue(decimal[] letters)
 		{
-			decimal val = 0; decimal on = 10000;
+			decimal val = 0; decimal multiplier = 10000;
 			for (var i = 0; i < letters.Length; i++)
 			{
-				val += (letters[i] * on);
-				on *= (decimal).01;
+				val += (letters[i] * multiplier);
+				multiplier *= (decimal).01;
 			}
 			return val;
 		}
@@ -158,9 +158,9 @@ namespace LetterMunch.GameObjects
     	/// Matches the packed value as a string against a pattern and returns the first unused
     	/// match, else the least used already-used match.
     	/// </summary>
-    	private static string CreateWildcardWord2(decimal[] values)
+    	private static string CreateWildcardWord(decimal[] values)
 		{
-			_wordText = "";
+			_wildcardPattern = "";
 			_usedWords.Clear();
 
 			// create regex
@@ -169,31 +169,31 @@ namespace LetterMunch.GameObjects
 				// Letters from the fourth on sit after the decimal point, so a "." goes in before
 				// the fourth code; unescaped, it matches any character.
 				if (i == 3)
-					_wordText += ".";
+					_wildcardPattern += ".";
 
 				if (values[i] == (decimal)44)
 				{
 					// A wildcard matches any two-digit code from 10 to 99.
-					_wordText += "[1-9][0-9]";
+					_wildcardPattern += "[1-9][0-9]";
 				}
 				else
 				{
-					_wordText += values[i];
+					_wildcardPattern += values[i];
 				}
 			}
 
 			// Pads one- and two-letter patterns to the five integer digits of a packed value.
 			if (values.Length == 1)
 			{
-				_wordText += "0000";
+				_wildcardPattern += "0000";
 			}
 			if (values.Length == 2)
 			{
-				_wordText += "00";
+				_wildcardPattern += "00";
 			}
 
 			// look for regex value in word dictionary
-			var regex = new Regex(_wordText);
+			var regex = new Regex(_wildcardPattern);
 
 
     	    List<decimal> wordDictionary;
@@ -257,10 +257,10 @@ namespace LetterMunch.GameObjects
 
 		    if (_usedWords.Count() == 0)
 		        return string.Empty;
-		    var word2 = _usedWords.OrderBy((uw) => uw.TimesUsed).ThenBy((uw) => uw.Text).FirstOrDefault();
-		    _wordValue = word2.Value;
+		    var leastUsedWord = _usedWords.OrderBy((uw) => uw.TimesUsed).ThenBy((uw) => uw.Text).FirstOrDefault();
+		    _wordValue = leastUsedWord.Value;
 
-		    return word2.Text;
+		    return leastUsedWord.Text;
 		}
 
 	    /// <summary>
@@ -276,11 +276,11 @@ namespace LetterMunch.GameObjects
 	        char[] chars = new Char[2];
 	        int charCount = 0;
 
-	        foreach (var letter in wordValue.ToString())
+	        foreach (var digit in wordValue.ToString())
 	        {
-	            if (letter != '.')
+	            if (digit != '.')
 	            {
-	                chars[charCount] = letter;
+	                chars[charCount] = digit;
 	                if (charCount == 1)
 	                {
 	                    _translatedWord.Append(GetLetterValue(chars));
