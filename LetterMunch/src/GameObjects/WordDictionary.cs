@@ -67,7 +67,7 @@ namespace LetterMunch.GameObjects
             {
                 _word += tiles[i].Text;
                 tileWord[i] = tiles[i].Value;
-                if (tiles[i].Value == (decimal)44)
+                if (tiles[i].Value == 44)
                     _isWildCard = true;
             }
 
@@ -171,7 +171,7 @@ namespace LetterMunch.GameObjects
 				if (i == 3)
 					_wildcardPattern += ".";
 
-				if (values[i] == (decimal)44)
+				if (values[i] == 44)
 				{
 					// A wildcard matches any two-digit code from 10 to 99.
 					_wildcardPattern += "[1-9][0-9]";
@@ -270,9 +270,6 @@ namespace LetterMunch.GameObjects
 	    {
 	        _translatedWord.Length = 0;
 
-	        var charArray = new char[wordValue.ToString().Length];
-	        var charArrayCount = 0;
-
 	        char[] chars = new Char[2];
 	        int charCount = 0;
 
@@ -291,7 +288,6 @@ namespace LetterMunch.GameObjects
 	                    charCount++;
 	                }
 	            }
-                charArrayCount++;
 	        }
 	        return _translatedWord.ToString();
 	    }
