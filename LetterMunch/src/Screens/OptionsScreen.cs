@@ -65,18 +65,18 @@ namespace LetterMunch.Screens
             _menu.Options.Add(new MenuOption { Position = new Vector2(351, 370), Value = OptionsScreenMenuOptions.ChangeStorageDevice });
             _menu.Options.Add(new MenuOption { Position = new Vector2(351, 419), Value = OptionsScreenMenuOptions.Credits });
 
-            Texture2D tdlt = content.Load < Texture2D>("pop_menu_left");
-            Texture2D tdrt = content.Load<Texture2D>("pop_menu_right");
-            Texture2D tvst = content.Load < Texture2D>("pop_values_sheet");
+            Texture2D leftArrow = content.Load < Texture2D>("pop_menu_left");
+            Texture2D rightArrow = content.Load<Texture2D>("pop_menu_right");
+            Texture2D valuesSheet = content.Load < Texture2D>("pop_values_sheet");
 
             // Both selectors share the same arrow and value-sheet textures and differ only in
             // position and volume type.
-            _musicVolumeSelector = new VolumeSelector(tdlt, tdrt,
-                                                    tvst ,
+            _musicVolumeSelector = new VolumeSelector(leftArrow, rightArrow,
+                                                    valuesSheet ,
                                                     new Vector2(790, 278), VolumeSelector.VolumeType.Music);
 
-            _sfxVolumeSelector = new VolumeSelector(tdlt, tdrt,
-                                                    tvst,
+            _sfxVolumeSelector = new VolumeSelector(leftArrow, rightArrow,
+                                                    valuesSheet,
                                                     new Vector2(790, 326), VolumeSelector.VolumeType.SoundEffect);
 
             InitScreen();
