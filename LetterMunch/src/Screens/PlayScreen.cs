@@ -119,7 +119,7 @@ namespace LetterMunch.Screens
         /// <summary>
         /// Background music.
         /// </summary>
-        public SoundEffect testMusic;
+        public SoundEffect backgroundMusic;
 
         /// <summary>
         /// Music instance.
@@ -200,12 +200,12 @@ namespace LetterMunch.Screens
         /// <summary>
         /// The sky layer top that flys by on the background.
         /// </summary>
-        private CloudLayer1 _cloudLayer1;
+        private CloudLayer1 _topCloudLayer;
 
         /// <summary>
         /// The sky layer bottom that flys by on the background.
         /// </summary>
-        private CloudLayer1 _cloudLayer2;
+        private CloudLayer1 _bottomCloudLayer;
 
         /// <summary>
         /// True if music is paused.
@@ -231,7 +231,7 @@ namespace LetterMunch.Screens
         /// <summary>
         /// True on the first update after the screen was initialized.
         /// </summary>
-        private bool gameStarted;
+        private bool isFirstUpdate;
 
         /// <summary>
         /// Objects that are updated in the current frame.
@@ -292,10 +292,10 @@ namespace LetterMunch.Screens
             _stomachLeftMask = content.Load<Texture2D>("stomach_mask_left_large");
             _stomachRightMask = content.Load<Texture2D>("stomach_mask_right_large");
             
-            testMusic = content.Load<SoundEffect>(@"Sounds/theme3");
+            backgroundMusic = content.Load<SoundEffect>(@"Sounds/theme3");
             // One looped instance is kept so that pause, resume and stop all act on the same
             // playing track.
-            musicInstance = testMusic.CreateInstance();
+            musicInstance = backgroundMusic.CreateInstance();
             musicInstance.Volume = SoundManager.MusicVolume;
 
             TextureManager = new PlayScreenTextureManager(content);
@@ -338,10 +338,10 @@ namespace LetterMunch.Screens
             _screenState.NewTileQueue = NewTileQueue;
 
             // Muncher mouth close/open animation list
-            List<MuncherTexture> newLetterframes = new List<MuncherTexture>(); 
+            List<MuncherTexture> muncherTextures = new List<MuncherTexture>(); 
             // Each mouth frame carries its own destroy zones, so the hit edges change as the
             // muncher opens and closes.
-            newLetterframes.Add(new MuncherTexture() { Texture = content.Load<Texture2D>("muncher_closed1"), 
+            muncherTextures.Add(new MuncherTexture() { Texture = content.Load<Texture2D>("muncher_closed1"), 
                                                        EyesOffset = Settings.EyesOffsetClosed, 
                                                        DestroyZones = new List<CollisionZone> 
                                                        { 
@@ -363,7 +363,7 @@ namespace LetterMunch.Screens
                                                      });
             // The open frame adds top-edge zones and moves the right wall out to x 175, which
             // widens the catch area compared with the closed frame at x 106.
-            newLetterframes.Add(new MuncherTexture() { Texture = content.Load<Texture2D>("muncher_open1"), 
+            muncherTextures.Add(new MuncherTexture() { Texture = content.Load<Texture2D>("muncher_open1"), 
                                                        EyesOffset = Settings.EyesOffsetOpen,
                                                        DestroyZones = new List<CollisionZone> 
                                                        { 
@@ -394,7 +394,7 @@ namespace LetterMunch.Screens
                                                        } 
                                                      });
             
-            muncher = new Muncher(newLetterframes);
+            muncher = new Muncher(muncherTextures);
             muncher.EyesClosed = new GenericSprite(TextureManager.EyesClosed.Texture)
             {
                 Alive = false,
@@ -469,15 +469,15 @@ namespace LetterMunch.Screens
             #endregion
             #region Clouds
             var cloudFactory = new CloudFactory(TextureManager);
-            _cloudLayer1 = cloudFactory.CreateTopLayer();
-            _cloudLayer2 = cloudFactory.CreateBottomLayer();
+            _topCloudLayer = cloudFactory.CreateTopLayer();
+            _bottomCloudLayer = cloudFactory.CreateBottomLayer();
             #endregion
             #region TileCollisionManager
             this._tileCollisionManager = new TileCollisionManager();
             #endregion
             // This flag makes the first Update skip the game-over and pause checks and go straight
             // to the per-frame work.
-            gameStarted = true;
+            isFirstUpdate = true;
         }
 
         /// <summary>
@@ -506,7 +506,7 @@ namespace LetterMunch.Screens
             _gameTime = time;
             // These checks are skipped only on the frame right after InitScreen; on every other
             // frame they run first.
-            if (!this.gameStarted)
+            if (!this.isFirstUpdate)
             {
                 // _gameOver is set at the end of an earlier frame, so the switch to the game-over
                 // screen happens one frame after the clock reaches 0:00.
@@ -581,12 +581,12 @@ namespace LetterMunch.Screens
                 this._objectsToUpdate[i].Update(time);
             }
             this._pointsManager.Update(this._gameTime);
-            this._cloudLayer1.Update(_gameTime);
-            this._cloudLayer2.Update(_gameTime);
+            this._topCloudLayer.Update(_gameTime);
+            this._bottomCloudLayer.Update(_gameTime);
             this.elapsedTime += (int)time.ElapsedGameTime.TotalMilliseconds;
             
             // From here on, every later frame runs the game-over and pause checks.
-            this.gameStarted = false;
+            this.isFirstUpdate = false;
 
             // COUNT DOWN TIMER
             Scoreboard.Timer -= time.ElapsedGameTime.TotalSeconds;
@@ -699,7 +699,7 @@ namespace LetterMunch.Screens
         public override void Draw(SpriteBatch batch)
         {
             batch.Draw(background, new Vector2(0, 0), Color.White);
-            this._cloudLayer2.Draw(batch);
+            this._bottomCloudLayer.Draw(batch);
             this._drawBatch.Clear();
             for (int i = 0; i < Sprites.Count; i++)
             {
@@ -719,7 +719,7 @@ namespace LetterMunch.Screens
                 s.Draw(batch);
             }
 
-            this._cloudLayer1.Draw(batch);
+            this._topCloudLayer.Draw(batch);
 
             batch.Draw(_scoreboard, new Vector2(883, 60), Color.White);
             batch.DrawString(Scoreboard.ScoreFont, Helpers.StringHelper.FormatScore(Scoreboard.Score), new Vector2(925, 184), Color.White);
