@@ -15,7 +15,7 @@ namespace LetterMunch.GameObjects.Weather
 {
     public class CloudLayer : GameObject
     {
-        List<Cloud> lc;
+        List<Cloud> _clouds;
 
         public CloudLayer()
         {
@@ -26,8 +26,8 @@ namespace LetterMunch.GameObjects.Weather
 
         public List<Cloud> Clouds
         {
-            get { return lc; }
-            set { lc = value; }
+            get { return _clouds; }
+            set { _clouds = value; }
         }
 
         public int _rightmostCloudIndex = 0;
