@@ -15,8 +15,8 @@ namespace LetterMunch.GameObjects
         private readonly List<GameObject> _gameObjects;
 
         private List<LetterTile> _letterShuffleList;
-        private Random _random400;
-        private Random _random10;
+        private Random _letterRandom;
+        private Random _actionTileRandom;
         private Random _targetRandom;
 
         public RainmakerTest(PlayScreenTextureManager textureManager, List<GameObject> gameObjects)
@@ -25,8 +25,8 @@ namespace LetterMunch.GameObjects
             _gameObjects = gameObjects;
             CreateShuffleLists();
 
-            _random10 = new Random();
-            _random400 = new Random();
+            _actionTileRandom = new Random();
+            _letterRandom = new Random();
             _targetRandom = new Random();
         }
 
@@ -40,7 +40,7 @@ namespace LetterMunch.GameObjects
         {
             // Next's upper bound is exclusive, so r runs from 1 to 379. Each letter owns one or
             // more bands of ten values, so letters listed in two bands fall about twice as often.
-            int r = _random400.Next(1, 380);
+            int r = _letterRandom.Next(1, 380);
 
             // The top band, 341..379 (39 of the 379 values), is kept for action tiles. Once
             // Scoreboard already holds three or more target words, this band yields a plain "e"
@@ -92,7 +92,7 @@ namespace LetterMunch.GameObjects
         /// </summary>
         private Tile RandomActionTile()
         {
-            int randomNumber = _random10.Next(1, 100);
+            int randomNumber = _actionTileRandom.Next(1, 100);
             if (randomNumber <= 50) return GetTargetTile();
             return GetTimeTile();
         }
@@ -103,7 +103,7 @@ namespace LetterMunch.GameObjects
         /// </summary>
         private Tile GetTimeTile()
         {
-            int randomNumber = _random10.Next(1, 10);
+            int randomNumber = _actionTileRandom.Next(1, 10);
             int position = TestRandomPosition();
             IActionTile tile = new TimeTile(_textureManager.TimeTileAdd5.Texture, 5.0f);
             // Each branch replaces the default tile with one placed at the shared x position and
@@ -122,7 +122,7 @@ namespace LetterMunch.GameObjects
         /// </summary>
         private Tile GetTargetTile()
         {
-            int randomNumber = _random10.Next(1, 10);
+            int randomNumber = _actionTileRandom.Next(1, 10);
             int position = TestRandomPosition();
             IActionTile tile = new TargetTile(_textureManager.TargetTile.Texture, 
                                               new Target()
