@@ -146,8 +146,7 @@ namespace LetterMunch.GameObjects
         private int TestRandomPosition()
         {
             Random random = new Random();
-            int ret = random.Next(Settings.MunchAreaLeftBounds + 50, Settings.MunchAreaRightBounds - 50);
-            return ret;
+            return random.Next(Settings.MunchAreaLeftBounds + 50, Settings.MunchAreaRightBounds - 50);
         }
 
         private string GetTargetWord()

@@ -16,11 +16,7 @@ namespace LetterMunch.Helpers
         /// </summary>
         public static string FormatScore(int score)
         {
-            string thousands;
-
-            thousands = string.Format("{0:n0}", score);
-
-            return thousands;
+            return string.Format("{0:n0}", score);
         }
 
         /// <summary>

@@ -42,17 +42,13 @@ namespace LetterMunch.Rainmaker
 
         public RainCloud(PlayScreen playScreen)
         {
-            var _tileListFactory = new TileShuffleListFactory();
-            _tileList = _tileListFactory.Create();
+            _tileList = new TileShuffleListFactory().Create();
 
-            var _letterListFactory = new LetterTileShuffleListFactory();
-            _letterList = _letterListFactory.Create();
+            _letterList = new LetterTileShuffleListFactory().Create();
 
-            var _actionListFactory = new ActionTileShuffleListFactory();
-            _actionList = _actionListFactory.Create();
+            _actionList = new ActionTileShuffleListFactory().Create();
 
-            var _letterScoreTileFactory = new LetterTileScoreShuffleListFactory();
-            _letterScoresList = _letterScoreTileFactory.Create();
+            _letterScoresList = new LetterTileScoreShuffleListFactory().Create();
 
             _playScreen = playScreen;
             _positionRandom = new Random();

@@ -701,8 +701,7 @@ namespace LetterMunch.SavedData
             // non-null list.
             if (Player.GameHighScores.HighScores != null)
             {
-                int betterScores = Player.GameHighScores.HighScores.Where(s => s.Score <= score).Count();
-                return (betterScores > 0);
+                return Player.GameHighScores.HighScores.Where(s => s.Score <= score).Count() > 0;
             }
 
             return false;
