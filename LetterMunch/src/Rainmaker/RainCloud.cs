@@ -33,11 +33,11 @@ namespace LetterMunch.Rainmaker
         private string letter;
         string scoreType;
 
-        private string actionTile;
+        private string action;
 
         private Tile _newAction;
 
-        private string _tile;
+        private string _tileType;
         private string _letter;
 
         public RainCloud(PlayScreen playScreen)
@@ -90,7 +90,7 @@ namespace LetterMunch.Rainmaker
 		{
 			// Ordering by fresh GUIDs gives a random pick, so each entry is equally likely and
 			// duplicates act as weights.
-			_tile = _tileList.OrderBy(a => Guid.NewGuid()).Take(1).Single();
+			_tileType = _tileList.OrderBy(a => Guid.NewGuid()).Take(1).Single();
 
 			bool showUnknown = false;
 			// Next(1, 100) returns 1 to 99, and 90 to 99 is 10 values, so about one fall in ten is
@@ -105,7 +105,7 @@ namespace LetterMunch.Rainmaker
 
             // Only the letter pool is checked above, so an action fall proceeds even when the
             // action pool is empty.
-            if (_tile == ShuffleListKeys.Tiles.Letter)
+            if (_tileType == ShuffleListKeys.Tiles.Letter)
             {
                 _letter = _letterList.OrderBy(a => Guid.NewGuid()).Take(1).Single();
                 _newLetter = _letterTileFactory.Create(_letter);
@@ -132,8 +132,8 @@ namespace LetterMunch.Rainmaker
                 
             else
             {
-                actionTile = _actionList.OrderBy(a => Guid.NewGuid()).Take(1).Single();
-                _newAction = _actionTileFactory.CreateTimeTile(actionTile);
+                action = _actionList.OrderBy(a => Guid.NewGuid()).Take(1).Single();
+                _newAction = _actionTileFactory.CreateTimeTile(action);
 
 				if (!showUnknown)
 					_newAction.Position = GetRandomPosition();
