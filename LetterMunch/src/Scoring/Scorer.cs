@@ -77,10 +77,10 @@ namespace LetterMunch.Scoring
 
                 // Counts earlier uses of this word plus one, so a first use gives 1 and no
                 // halving; a third use gives 3 and halves twice, e.g. 40 base points become 10.
-                int wordInRecord = Scoreboard.UsedWords.Where(w => w.Text == word).Count() + 1;
+                int timesUsed = Scoreboard.UsedWords.Where(w => w.Text == word).Count() + 1;
 
                 // deduct scoring power if word's already been scored this game
-                for (int i = 0; i <= (wordInRecord - 1); i++)
+                for (int i = 0; i <= (timesUsed - 1); i++)
                 {
                     // 1st time no penalty, 2nd time = 1/2 pts, 3rd = 1/4, 4th = 1/8 ...
                     if (i > 0)
@@ -109,7 +109,7 @@ namespace LetterMunch.Scoring
                 Scoreboard.Timer += scoredWord.TimeToAdd;
 
                 // Newest words go to the front of the list. TimesUsed is counted before this
-                // insert, so it matches wordInRecord above.
+                // insert, so it matches timesUsed above.
                 Scoreboard.UsedWords.Insert(0, new Word()
                 {
                     Text = scoredWord.Text,

@@ -21,28 +21,28 @@ namespace LetterMunch.Scoring
         public void ApplyBonuses(ScorerWord scoredWord)
         {
             int score = 0;
-            int doubleScore = 0;
-            int tripleScore = 0;
+            int doubleWordTiles = 0;
+            int tripleWordTiles = 0;
             // Double and triple tiles are counted separately, so several special tiles each add
             // their own bonus on the base score instead of multiplying together.
             foreach (LetterTile t in scoredWord.Tiles)
             {
                 if (t.ScoreType == LetterTile.ScoringType.DoubleWord)
                 {
-                    doubleScore= doubleScore + 1;
+                    doubleWordTiles= doubleWordTiles + 1;
                 }
                 if (t.ScoreType == LetterTile.ScoringType.TripleWord)
                 {
-                    tripleScore= tripleScore + 1;
+                    tripleWordTiles= tripleWordTiles + 1;
                 }
                 score += t.Points;
             }
 
-            for (int i = 0; i < doubleScore; i++)
+            for (int i = 0; i < doubleWordTiles; i++)
             {       
                 scoredWord.Bonuses.Add(new BonusContent() { Points = score, Texture = _doubleWordBonusTexture });
             } 
-            for(int i = 0;  i < tripleScore;  i++)
+            for(int i = 0;  i < tripleWordTiles;  i++)
             {
                 scoredWord.Bonuses.Add(new BonusContent() { Points = score * 2, Texture = _tripleWordBonusTexture });
             }
