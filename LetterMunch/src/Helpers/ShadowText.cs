@@ -7,8 +7,8 @@ namespace LetterMunch.Helpers
     {
         private SpriteFont _font;
         private Color _color;
-        private Color _shadow1 = Color.Gainsboro;
-        private Vector2 _shadow1Offset = new Vector2(1,1);
+        private Color _shadowColor = Color.Gainsboro;
+        private Vector2 _shadowOffset = new Vector2(1,1);
 
         public ShadowText(SpriteFont font, Color color)
         {
@@ -21,7 +21,7 @@ namespace LetterMunch.Helpers
         /// </summary>
         public void Draw(SpriteBatch spriteBatch, string text, Vector2 position)
         {
-            spriteBatch.DrawString(_font, text, position + _shadow1Offset, _shadow1);
+            spriteBatch.DrawString(_font, text, position + _shadowOffset, _shadowColor);
             spriteBatch.DrawString(_font, text, position, _color);
         }
     }

@@ -22,7 +22,7 @@ namespace LetterMunch.Screens
         private ShadowText _shadowText;
 
         private string _gamesPlayed;
-        private string _timesPlayed;
+        private string _timePlayed;
         private string _totalWords;
         private string _totalPoints;
         private string _highestScore;
@@ -34,7 +34,7 @@ namespace LetterMunch.Screens
         private string _mostBonuses;
 
         private string _gamesPlayedLabel = "Games Played";
-        private string _timesPlayedLabel = "Time Played";
+        private string _timePlayedLabel = "Time Played";
         private string _totalWordsLabel = "Total Words";
         private string _totalPointsLabel = "Total Points";
         private string _highestScoreLabel = "Highest Score";
@@ -80,7 +80,7 @@ namespace LetterMunch.Screens
                 records = Player.GameRecords;
 
             _gamesPlayed = records.GamesPlayed.ToString();
-            _timesPlayed = records.TimePlayedDisplay;
+            _timePlayed = records.TimePlayedDisplay;
             _totalWords = records.TotalWords.ToString();
             _totalPoints = StringHelper.FormatScore(records.TotalPoints);
             _highestScore = StringHelper.FormatScore(records.HighestScore);
@@ -149,8 +149,8 @@ namespace LetterMunch.Screens
             _shadowText.Draw(batch, _gamesPlayed, new Vector2(valueColPos, top));
             top += padding;
 
-            _shadowText.Draw(batch, _timesPlayedLabel, new Vector2(labelColPos, top));
-            _shadowText.Draw(batch, _timesPlayed, new Vector2(valueColPos, top));
+            _shadowText.Draw(batch, _timePlayedLabel, new Vector2(labelColPos, top));
+            _shadowText.Draw(batch, _timePlayed, new Vector2(valueColPos, top));
             top += padding;
 
             _shadowText.Draw(batch, _totalWordsLabel, new Vector2(labelColPos, top));

@@ -17,9 +17,9 @@ namespace LetterMunch.Screens
     public class RenvirexScreen : Screen 
     {
         /// <summary>
-        /// Display background
+        /// Display logo
         /// </summary>
-        private Texture2D background;
+        private Texture2D logo;
 
         /// <summary>
         /// Location of logo
@@ -50,12 +50,12 @@ namespace LetterMunch.Screens
         {
             this.ScreenManager = screenManager;
             this.InputActionMapper = new SelectScreenInputMapper();
-            background = content.Load<Texture2D>("renvirex_logo");
+            logo = content.Load<Texture2D>("renvirex_logo");
             // A 1280x720 screen centre is assumed, so the logo is centred by subtracting half its
             // size.
             int centerX = 640;
             int centerY = 360;
-            this._logoPosition = new Vector2(centerX - background.Width / 2, centerY - background.Height / 2);
+            this._logoPosition = new Vector2(centerX - logo.Width / 2, centerY - logo.Height / 2);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace LetterMunch.Screens
         }
         public override void Draw(SpriteBatch batch)
         {
-            batch.Draw(background, this._logoPosition, Color.White * this._opacity);
+            batch.Draw(logo, this._logoPosition, Color.White * this._opacity);
         }
 
        
