@@ -39,7 +39,7 @@ namespace LetterMunch
             Content.RootDirectory = "Content";
             // The title-safe rectangle in LoadContent is computed from this back buffer size, so
             // changing it moves every position based on Settings.titleSafeRect.
-            graphics.PreferredBackBufferWidth = 1280;
+            graphics.PreferredBackBufferWidth = Settings.screenWidth;
             graphics.PreferredBackBufferHeight = 720;
 
             // The Guide calls and the SignedIn and SignedOut events below need gamer services,
