@@ -165,7 +165,7 @@ namespace LetterMunch
                                                   new[] {"Ok"},
                                                   0, MessageBoxIcon.Warning, delegate(IAsyncResult result)
                                                                                  {
-                                                                                     int? buttonPressed = Guide.EndShowMessageBox(result);
+                                                                                     Guide.EndShowMessageBox(result);
                                                                                      // Once the box is answered, the next pad to
                                                                                      // press Start or A takes control.
                                                                                      controllingPlayerSet = false;

@@ -17,12 +17,10 @@ namespace LetterMunch.GameObjects.Weather
         }
 
         /// <summary>
-        /// Always returns an empty list; the local list is not used.
+        /// Always returns an empty list.
         /// </summary>
         public List<Cloud> CreateClouds()
         {
-            var clouds = new List<Cloud>();
-
             return new List<Cloud>();
         }
 
