@@ -103,7 +103,7 @@ namespace LetterMunch.GameObjects
 
         }
 
-        private PointDisplay point;
+        private PointDisplay wordPointsDisplay;
 
         private List<PointDisplay> _pointsToDisplay = new List<PointDisplay>();
         private PointDisplay bonusDisplay;
@@ -132,7 +132,7 @@ namespace LetterMunch.GameObjects
             // added earlier.
             _pointsToDisplay.Clear();
 
-            point = new PointDisplay()
+            wordPointsDisplay = new PointDisplay()
             {
                 Points = scoredWord.Points.ToString(),
                 Sprites = GetPointTextures(scoredWord.Points.ToString()),
@@ -140,12 +140,12 @@ namespace LetterMunch.GameObjects
                 AnimationPosition = PointsBasePosition, 
                 Sound= WordSoundManager.GoodWord,
             };
-            point.Animations.Add(new FadeAnimation(30));
+            wordPointsDisplay.Animations.Add(new FadeAnimation(30));
             // The points figure starts at PointsBasePosition; it moves with vector (160, -50)
             // while it fades.
-            point.Animations.Add(new MoveAnimation(0, new Vector2(160, -50)));
+            wordPointsDisplay.Animations.Add(new MoveAnimation(0, new Vector2(160, -50)));
 
-            _pointsToDisplay.Add(point);
+            _pointsToDisplay.Add(wordPointsDisplay);
 
             // Each bonus sits 50 right and 50 above the one before. The first is at
             // PointsBasePosition + (50, -50) = (630, 420), the second at (680, 370).
@@ -253,27 +253,27 @@ namespace LetterMunch.GameObjects
             // falls back to the zero sprite.
             for (var i = 0; i < points.Length; i++)
             {
-                var letter = points[i].ToString();
+                var digit = points[i].ToString();
 
                 var sourceTexture = _screenState.TextureManager.PointsSpriteSheetTexture0;
 
-                if (letter == "1")
+                if (digit == "1")
                     sourceTexture = _screenState.TextureManager.PointsSpriteSheetTexture1;
-                if (letter == "2")
+                if (digit == "2")
                     sourceTexture = _screenState.TextureManager.PointsSpriteSheetTexture2;
-                if (letter == "3")
+                if (digit == "3")
                     sourceTexture = _screenState.TextureManager.PointsSpriteSheetTexture3;
-                if (letter == "4")
+                if (digit == "4")
                     sourceTexture = _screenState.TextureManager.PointsSpriteSheetTexture4;
-                if (letter == "5")
+                if (digit == "5")
                     sourceTexture = _screenState.TextureManager.PointsSpriteSheetTexture5;
-                if (letter == "6")
+                if (digit == "6")
                     sourceTexture = _screenState.TextureManager.PointsSpriteSheetTexture6;
-                if (letter == "7")
+                if (digit == "7")
                     sourceTexture = _screenState.TextureManager.PointsSpriteSheetTexture7;
-                if (letter == "8")
+                if (digit == "8")
                     sourceTexture = _screenState.TextureManager.PointsSpriteSheetTexture8;
-                if (letter == "9")
+                if (digit == "9")
                     sourceTexture = _screenState.TextureManager.PointsSpriteSheetTexture9;
 
                 AddSpriteSheetTexture(textures, sourceTexture, offset);
@@ -305,27 +305,27 @@ namespace LetterMunch.GameObjects
 
             for (var i = 0; i < points.Length; i++)
             {
-                var letter = points[i].ToString();
+                var digit = points[i].ToString();
 
                 var sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.Zero;
 
-                if (letter == "1")
+                if (digit == "1")
                     sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.One;
-                if (letter == "2")
+                if (digit == "2")
                     sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.Two;
-                if (letter == "3")
+                if (digit == "3")
                     sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.Three;
-                if (letter == "4")
+                if (digit == "4")
                     sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.Four;
-                if (letter == "5")
+                if (digit == "5")
                     sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.Five;
-                if (letter == "6")
+                if (digit == "6")
                     sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.Six;
-                if (letter == "7")
+                if (digit == "7")
                     sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.Seven;
-                if (letter == "8")
+                if (digit == "8")
                     sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.Eight;
-                if (letter == "9")
+                if (digit == "9")
                     sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.Nine;
 
                 // Here the offset advances before the digit is added, so the first digit is
@@ -350,18 +350,18 @@ namespace LetterMunch.GameObjects
             // values are shown in red with a minus.
             bool isPlusTime = secondsToAdd > -1;
 
-            var plusTexture = _screenState.TextureManager.BonusSpriteSheetTextures.PlusBlue;
+            var signTexture = _screenState.TextureManager.BonusSpriteSheetTextures.PlusBlue;
             
             if (!isPlusTime)
-                plusTexture = _screenState.TextureManager.BonusSpriteSheetTextures.MinusRed;
+                signTexture = _screenState.TextureManager.BonusSpriteSheetTextures.MinusRed;
 
-            AddSpriteSheetTexture(textures, plusTexture, Vector2.Zero);
+            AddSpriteSheetTexture(textures, signTexture, Vector2.Zero);
 
-            var points = secondsToAdd.ToString();
+            var digits = secondsToAdd.ToString();
 
             // The sign is drawn as its own sprite, so the minus character is stripped from the
             // digits.
-            points = points.Replace("-", "");
+            digits = digits.Replace("-", "");
             
             Vector2 offset = new Vector2(0, 0);
 
@@ -369,72 +369,72 @@ namespace LetterMunch.GameObjects
             // digit offset. For two 20-pixel digits it ends at (62, 22).
             Vector2 secondsOffset = new Vector2(18, 22);
 
-            for (var i = 0; i < points.Length; i++)
+            for (var i = 0; i < digits.Length; i++)
             {
-                var letter = points[i].ToString();
+                var digit = digits[i].ToString();
 
                 var sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.ZeroBlue;
 
                 if (!isPlusTime)
                     sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.ZeroRed;
                 
-                if (letter == "1")
+                if (digit == "1")
                 {
                     if (isPlusTime)
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.OneBlue;
                     else
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.OneRed;
                 }
-                if (letter == "2")
+                if (digit == "2")
                 {
                     if (isPlusTime)
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.TwoBlue;
                     else
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.TwoRed;
                 }
-                if (letter == "3")
+                if (digit == "3")
                 {
                     if (isPlusTime)
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.ThreeBlue;
                     else
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.ThreeRed;
                 }
-                if (letter == "4")
+                if (digit == "4")
                 {
                     if (isPlusTime)
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.FourBlue;
                     else
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.FourRed;
                 }
-                if (letter == "5")
+                if (digit == "5")
                 {
                     if (isPlusTime)
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.FiveBlue;
                     else
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.FiveRed;
                 }
-                if (letter == "6")
+                if (digit == "6")
                 {
                     if (isPlusTime)
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.SixBlue;
                     else
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.SixRed;
                 }
-                if (letter == "7")
+                if (digit == "7")
                 {
                     if (isPlusTime)
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.SevenBlue;
                     else
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.SevenRed;
                 }
-                if (letter == "8")
+                if (digit == "8")
                 {
                     if (isPlusTime)
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.EightBlue;
                     else
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.EightRed;
                 }
-                if (letter == "9")
+                if (digit == "9")
                 {
                     if (isPlusTime)
                         sourceTexture = _screenState.TextureManager.BonusSpriteSheetTextures.NineBlue;
